@@ -1,0 +1,55 @@
+using Zalvotia.Ics.HighFormwork.Localization;
+using System.Threading.Tasks;
+using Volo.Abp.UI.Navigation;
+
+namespace Zalvotia.Ics.HighFormwork.Web.Menus
+{
+    /// <summary>
+    /// Builds the module's group in the main menu, adding one child per granted permission.
+    /// </summary>
+    public class HighFormworkMenuContributor : IMenuContributor
+    {
+        public async Task ConfigureMenuAsync(MenuConfigurationContext context)
+        {
+            // Other menus are left untouched.
+            if (context.Menu.Name == StandardMenus.Main)
+            {
+                await ConfigureMainMenuAsync(context);
+            }
+        }
+
+        private async Task ConfigureMainMenuAsync(MenuConfigurationContext context)
+        {
+            var l = context.GetLocalizer<HighFormworkResource>();
+            var groupmenuItem = new ApplicationMenuItem(HighFormworkMenus.Prefix, l["Menu:HighFormwork"], $"~/{HighFormworkMenus.Prefix}", icon: "fa fa-globe");
+
+            if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkRecord))
+            {
+                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkHome, l["Menu:HighFormworkHome"], "/HighFormwork/Home"));
+            }
+
+            if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkRecord))
+            {
+                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkRecord, l["Menu:HighFormworkRecord"], $"/{HighFormworkMenus.Prefix}/Records/HighFormworkRecord"));
+            }
+
+            // Alert records need the ".Close" child permission,
+            // "HighFormwork.HighFormworkRecord.Close".
+            if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkRecord + ".Close"))
+            {
+                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkRecord, l["Menu:HighFormworkAlertRecord"], $"/{HighFormworkMenus.Prefix}/Records/HighFormworkAlertRecord"));
+            }
+
+            if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkClient))
+            {
+                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkClient, l["Menu:HighFormworkClient"], $"/{HighFormworkMenus.Prefix}/Clients/HighFormworkClient"));
+            }
+
+            // If no child was granted, the group is left out, so no empty heading appears.
+            if (groupmenuItem.Items.Count > 0)
+            {
+                context.Menu.AddItem(groupmenuItem);
+            }
+        }
+    }
+}
