@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.HighFormwork.Localization;
+
+public class HighFormworkResource
+{
+}
