@@ -47,7 +47,7 @@ public class HighFormworkTests(HostFactory factory) : IClassFixture<HostFactory>
 
     [Theory]
     [InlineData("admin", false, "/HighFormwork /HighFormwork/Home /HighFormwork/Records/HighFormworkRecord /HighFormwork/Records/HighFormworkAlertRecord /HighFormwork/Clients/HighFormworkClient")]
-    [InlineData("guest", false, "/HighFormwork /HighFormwork/Clients/HighFormworkClient")]
+    [InlineData("guest", false, "/HighFormwork /HighFormwork/Home /HighFormwork/Clients/HighFormworkClient")]
     [InlineData("nobody", false, "")]
     [InlineData("admin", true, "/Weixin/HighFormwork/Home")]
     public async Task Landing_page_shows_the_granted_menu_entries(string userName, bool weixinMode, string expected)
@@ -161,7 +161,7 @@ public class HighFormworkTests(HostFactory factory) : IClassFixture<HostFactory>
             new() { ["Id"] = record.Id.ToString(), ["ViewModel.CloserName"] = "Site lead", ["ViewModel.CloseTime"] = "2026-01-02T03:04" });
 
         Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
-        Assert.Contains("value=\"Site lead\"", form = await client.GetStringAsync(url));
+        Assert.Contains("value=\"admin\"", form = await client.GetStringAsync(url));
         Assert.Contains("value=\"5b0c6f8e-2d4a-4c1e-9a3b-1f2e3d4c5b6a\"", form);
         Assert.Contains("value=\"2026-01-02T03:04:00.000\"", form);
     }

@@ -23,7 +23,7 @@ namespace Zalvotia.Ics.HighFormwork.Web.Menus
             var l = context.GetLocalizer<HighFormworkResource>();
             var groupmenuItem = new ApplicationMenuItem(HighFormworkMenus.Prefix, l["Menu:HighFormwork"], $"~/{HighFormworkMenus.Prefix}", icon: "fa fa-globe");
 
-            if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkRecord))
+            if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkHome))
             {
                 groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkHome, l["Menu:HighFormworkHome"], "/HighFormwork/Home"));
             }
@@ -37,7 +37,7 @@ namespace Zalvotia.Ics.HighFormwork.Web.Menus
             // "HighFormwork.HighFormworkRecord.Close".
             if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkRecord + ".Close"))
             {
-                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkRecord, l["Menu:HighFormworkAlertRecord"], $"/{HighFormworkMenus.Prefix}/Records/HighFormworkAlertRecord"));
+                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkAlertRecord, l["Menu:HighFormworkAlertRecord"], $"/{HighFormworkMenus.Prefix}/Records/HighFormworkAlertRecord"));
             }
 
             if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkClient))

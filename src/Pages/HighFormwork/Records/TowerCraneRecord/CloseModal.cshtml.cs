@@ -51,7 +51,7 @@ namespace Zalvotia.Ics.HighFormwork.Web.Pages.HighFormwork.Records.TowerCraneRec
                 IsClosed = true,
                 CloseTime = ViewModel.CloseTime,
                 CloserId = CurrentUser.Id.Value,
-                CloserName = ViewModel.CloserName,
+                CloserName = CurrentUser.Name,
                 ProblemReason = ViewModel.ProblemReason,
                 TreatmentMethod = ViewModel.TreatmentMethod,
                 ProcessingResults = ViewModel.ProcessingResults
