@@ -29,7 +29,7 @@ public class HighFormworkRecordAppService(HighFormworkDbContext db, IMapper mapp
         return await SaveAndSendAsync(record);
     }
 
-    public async Task<HighFormworkRecordDto> CloaseAsync(Guid id, CloseHighFormworkRecordDto input)
+    public async Task<HighFormworkRecordDto> CloseAsync(Guid id, CloseHighFormworkRecordDto input)
     {
         return await SaveAndSendAsync(mapper.Map(input, await db.Records.FindAsync(id)));
     }

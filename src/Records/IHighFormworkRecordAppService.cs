@@ -11,5 +11,5 @@ public interface IHighFormworkRecordAppService
 
     Task<HighFormworkRecordDto> CreateAsync(CreateUpdateHighFormworkRecordDto input);
 
-    Task<HighFormworkRecordDto> CloaseAsync(Guid id, CloseHighFormworkRecordDto input);
+    Task<HighFormworkRecordDto> CloseAsync(Guid id, CloseHighFormworkRecordDto input);
 }

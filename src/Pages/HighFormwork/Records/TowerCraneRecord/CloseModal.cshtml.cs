@@ -56,7 +56,7 @@ namespace Zalvotia.Ics.HighFormwork.Web.Pages.HighFormwork.Records.TowerCraneRec
                 TreatmentMethod = ViewModel.TreatmentMethod,
                 ProcessingResults = ViewModel.ProcessingResults
             };
-            await _service.CloaseAsync(Id,dto);
+            await _service.CloseAsync(Id,dto);
             // Empty response lets the modal script close the dialog without rendering a page.
             return NoContent();
         }
