@@ -21,34 +21,34 @@ namespace Zalvotia.Ics.HighFormwork.Web.Menus
         private async Task ConfigureMainMenuAsync(MenuConfigurationContext context)
         {
             var l = context.GetLocalizer<HighFormworkResource>();
-            var groupmenuItem = new ApplicationMenuItem(HighFormworkMenus.Prefix, l["Menu:HighFormwork"], $"~/{HighFormworkMenus.Prefix}", icon: "fa fa-globe");
+            var groupMenuItem = new ApplicationMenuItem(HighFormworkMenus.Prefix, l["Menu:HighFormwork"], $"~/{HighFormworkMenus.Prefix}", icon: "fa fa-globe");
 
             if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkHome))
             {
-                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkHome, l["Menu:HighFormworkHome"], "/HighFormwork/Home"));
+                groupMenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkHome, l["Menu:HighFormworkHome"], "/HighFormwork/Home"));
             }
 
             if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkRecord))
             {
-                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkRecord, l["Menu:HighFormworkRecord"], $"/{HighFormworkMenus.Prefix}/Records/HighFormworkRecord"));
+                groupMenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkRecord, l["Menu:HighFormworkRecord"], $"/{HighFormworkMenus.Prefix}/Records/HighFormworkRecord"));
             }
 
             // Alert records need the ".Close" child permission,
             // "HighFormwork.HighFormworkRecord.Close".
             if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkRecord + ".Close"))
             {
-                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkAlertRecord, l["Menu:HighFormworkAlertRecord"], $"/{HighFormworkMenus.Prefix}/Records/HighFormworkAlertRecord"));
+                groupMenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkAlertRecord, l["Menu:HighFormworkAlertRecord"], $"/{HighFormworkMenus.Prefix}/Records/HighFormworkAlertRecord"));
             }
 
             if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkClient))
             {
-                groupmenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkClient, l["Menu:HighFormworkClient"], $"/{HighFormworkMenus.Prefix}/Clients/HighFormworkClient"));
+                groupMenuItem.AddItem(new ApplicationMenuItem(HighFormworkMenus.HighFormworkClient, l["Menu:HighFormworkClient"], $"/{HighFormworkMenus.Prefix}/Clients/HighFormworkClient"));
             }
 
             // If no child was granted, the group is left out, so no empty heading appears.
-            if (groupmenuItem.Items.Count > 0)
+            if (groupMenuItem.Items.Count > 0)
             {
-                context.Menu.AddItem(groupmenuItem);
+                context.Menu.AddItem(groupMenuItem);
             }
         }
     }

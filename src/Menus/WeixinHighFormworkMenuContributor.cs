@@ -14,11 +14,11 @@ namespace Zalvotia.Ics.HighFormwork.Web.Menus
         {
             if (context.Menu.Name == StandardMenus.Main)
             {
-                await ConfigureMainMenu(context);
+                await ConfigureMainMenuAsync(context);
             }
         }
 
-        private async Task ConfigureMainMenu(MenuConfigurationContext context)
+        private async Task ConfigureMainMenuAsync(MenuConfigurationContext context)
         {
             var l = context.GetLocalizer<HighFormworkResource>();
             if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkHome))
