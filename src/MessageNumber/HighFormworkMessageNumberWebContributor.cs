@@ -10,11 +10,11 @@ namespace Zalvotia.Ics.HighFormwork.Web.MessageNumber
         {
             // When no item is registered under this key nothing changes; this contributor only
             // adjusts an existing item and never adds one.
-            var wells = context.FindItem("HighFormwork");
-            if (wells != null)
+            var item = context.FindItem("HighFormwork");
+            if (item != null)
             {
-                wells.Order = 22;
-                wells.ModalUrl = "HighFormwork/Records/HighFormworkAlarmRecord/ListModal";
+                item.Order = 22;
+                item.ModalUrl = "HighFormwork/Records/HighFormworkAlarmRecord/ListModal";
             }
 
             return Task.CompletedTask;
