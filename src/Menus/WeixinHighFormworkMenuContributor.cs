@@ -23,7 +23,7 @@ namespace Zalvotia.Ics.HighFormwork.Web.Menus
             var l = context.GetLocalizer<HighFormworkResource>();
             if (await context.IsGrantedAsync(HighFormworkMenus.HighFormworkHome))
             {
-                context.Menu.AddItem(new ApplicationMenuItem("WeixinHighFormwork.Home", l["Menu:HighFormwork"], url: "/Weixin/HighFormwork/Home"));
+                context.Menu.AddItem(new ApplicationMenuItem(WeixinHighFormworkMenus.Home, l["Menu:HighFormwork"], url: "/Weixin/HighFormwork/Home"));
             }
         }
     }
