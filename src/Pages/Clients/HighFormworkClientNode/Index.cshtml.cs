@@ -28,7 +28,6 @@ namespace Zalvotia.Ics.HighFormwork.Web.Pages.Clients.HighFormworkClientNode
         public virtual async Task OnGetAsync()
         {
             Client = await _clientService.GetAsync(ClientId);
-            await Task.CompletedTask;
         }
     }
 }
